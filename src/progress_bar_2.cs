@@ -1,0 +1,247 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace hgProgressBar
+{
+  /// <summary>
+  /// Thin bar animated in two phases. A coloured fill grows from the left to full width, then a
+  /// window-coloured fill grows over it from the left and erases it. The cycle then repeats.
+  /// </summary>
+  [Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
+  public class progress_bar_2 : UserControl
+  {
+    private IContainer components = null;
+
+    [System.Diagnostics.DebuggerNonUserCode()]
+    protected override void Dispose(bool disposing)
+    {
+      try
+      {
+        if (disposing && components != null)
+        {
+          components.Dispose();
+        }
+      }
+      finally
+      {
+        base.Dispose(disposing);
+      }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    private void InitializeComponent()
+    {
+      this.components = new System.ComponentModel.Container();
+      this.Timer1 = new System.Windows.Forms.Timer(this.components);
+      this.SuspendLayout();
+      //
+      //Timer1
+      //
+      this.Timer1.Interval = 1;
+      //
+      //progress_bar_2
+      //
+      this.AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 13.0F);
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.Name = "progress_bar_2";
+      this.ResumeLayout(false);
+    }
+    private Timer _Timer1;
+
+    internal Timer Timer1
+    {
+      get
+      {
+        return _Timer1;
+      }
+      [System.Diagnostics.DebuggerNonUserCode()]
+      [System.Diagnostics.DebuggerStepThrough()]
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+      set
+      {
+        System.EventHandler Timer1_TickEventHandler = Timer1_Tick;
+
+        if ((_Timer1 != null))
+        {
+          _Timer1.Tick -= Timer1_TickEventHandler;
+        }
+        _Timer1 = value;
+        if ((_Timer1 != null))
+        {
+          _Timer1.Tick += Timer1_TickEventHandler;
+        }
+      }
+    }
+    private System.Drawing.Graphics g;
+
+    private int z;
+
+    private int z2;
+
+    /// <summary>
+    /// thr is false while the coloured fill (z) grows and true while the erasing fill (z2) grows.
+    /// </summary>
+    private bool thr;
+    private bool ts;
+    private int tr;
+    private System.Drawing.Color cb;
+
+    public bool TickStart
+    {
+      get
+      {
+        return ts;
+      }
+      set
+      {
+        ts = value;
+        if (TickStart == false)
+        {
+          this.Timer1.Stop();
+        }
+        else
+        {
+          this.Timer1.Start();
+        }
+      }
+    }
+
+    private int TickRate1
+    {
+      get
+      {
+        return z;
+      }
+      set
+      {
+        z = value;
+        Invalidate();
+      }
+    }
+
+    private int TickRate2
+    {
+      get
+      {
+        return z2;
+      }
+      set
+      {
+        z2 = value;
+        Invalidate();
+      }
+    }
+
+    public int TickRate
+    {
+      get
+      {
+        return tr;
+      }
+      set
+      {
+        tr = value;
+        Invalidate();
+      }
+    }
+
+    public Color ProgressColor
+    {
+      get
+      {
+        return cb;
+      }
+      set
+      {
+        cb = value;
+        Invalidate();
+      }
+    }
+
+    //constructor
+    public progress_bar_2() : base()
+    {
+      this.Load += new System.EventHandler(this.progress_bar_2_Load);
+      z = 0;
+      z2 = 0;
+      ts = false;
+      tr = 20;
+      cb = Color.DarkBlue;
+
+      this.InitializeComponent();
+    }
+
+    //OnPaint
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      base.OnPaint(e);
+      this.DoubleBuffered = true;
+      g = e.Graphics;
+      g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+      // The whole client area is cleared first so nothing from the previous frame survives. The
+      // coloured fill starts at y = 1, leaving the top pixel row in the window colour.
+      g.FillRectangle(System.Drawing.SystemBrushes.Window, new Rectangle(
+        new Point(0, 0), new Size(this.ClientSize.Width, this.ClientSize.Height)));
+      if (!thr)
+      {
+        g.FillRectangle(System.Drawing.SystemBrushes.Window, new Rectangle(
+          new Point(0, 0), new Size(z2, this.ClientSize.Height)));
+        g.FillRectangle(new SolidBrush(cb), new Rectangle(
+          new Point(0, 1), new Size(z, this.ClientSize.Height)));
+      }
+      else
+      {
+        // Colour is drawn first and the window fill on top, so the growing z2 hides the full bar
+        // from the left.
+        g.FillRectangle(new SolidBrush(cb), new Rectangle(
+          new Point(0, 1), new Size(z, this.ClientSize.Height)));
+        g.FillRectangle(System.Drawing.SystemBrushes.Window, new 
+          Rectangle(new Point(-1, 0), new Size(z2, this.ClientSize.Height)));
+      }
+
+    }
+
+    private void Timer1_Tick(object sender, EventArgs e)
+    {
+      if ((!thr))
+      {
+        // A phase ends once its width reaches the client width, not exactly at it. With width 70
+        // and TickRate 20, z runs 0, 20, 40, 60, 80, and the fifth tick switches phase.
+        if (((TickRate1) >= (this.ClientSize.Width)))
+        {
+          // The other width is reset only when a phase begins, which keeps the checked additions
+          // bounded. TickRate must be positive, or a phase never ends.
+          TickRate2 = 0;
+          thr = true;
+        }
+        else
+        {
+          // Writing through TickRate1 and TickRate2 instead of the fields is what invalidates the
+          // control on every tick.
+          TickRate1 = checked(TickRate1 + tr);
+        }
+      }
+      else
+      {
+        if (((TickRate2) >= (this.ClientSize.Width)))
+        {
+          TickRate1 = 0;
+          thr = false;
+        }
+        else
+        {
+          TickRate2 = checked(TickRate2 + tr);
+        }
+      }
+    }
+
+    private void progress_bar_2_Load(object sender, EventArgs e)
+    {
+      // Load runs after the designer has applied its Size, so every instance ends up 70 by 7.
+      this.Height = 7;
+      this.Width = 70;
+    }
+  }
+}
