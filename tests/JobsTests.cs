@@ -125,24 +125,27 @@ public class JobsTests {
   public void ArcPaintsItsShareClockwiseFromTheTopAndTheCancelMark() {
     using (Form1 form = MainForm()) {
       myProgressBar arc = form.MyProgressBar2;
+      Func<bool> centreMarked = () => {
+        using (Bitmap b = Paint(arc)) {
+          bool mark = false;
+          for (int x = 70; x <= 80; x++) {
+            for (int y = 70; y <= 80; y++) {
+              mark |= Dark(b.GetPixel(x, y));
+            }
+          }
+          return mark;
+        }
+      };
       arc.value = 25F;
       using (Bitmap b = Paint(arc)) {
         Assert.True(Dark(b.GetPixel(75, 5)));
         Assert.True(Dark(b.GetPixel(124, 25)));
         Assert.False(Dark(b.GetPixel(124, 124)));
         Assert.False(Dark(b.GetPixel(25, 25)));
-        Assert.False(Dark(b.GetPixel(75, 75)));
       }
+      Assert.False(centreMarked());
       arc.ShowCancel = true;
-      using (Bitmap b = Paint(arc)) {
-        bool mark = false;
-        for (int x = 70; x <= 80; x++) {
-          for (int y = 70; y <= 80; y++) {
-            mark |= Dark(b.GetPixel(x, y));
-          }
-        }
-        Assert.True(mark);
-      }
+      Assert.True(centreMarked());
     }
   }
 
