@@ -233,13 +233,17 @@ namespace hgProgressBar {
       // the top.
       g.DrawArc(z ,checked(new Rectangle(5, 5, this.Width - 10, this.Height - 10)),
           -90, val / max * 360);
+      z.Dispose();
 
       if (ShowCancel == true) {
         StringFormat sf = new StringFormat();
         sf.LineAlignment = StringAlignment.Center;
         sf.Alignment = StringAlignment.Center;
+        SolidBrush brush = new SolidBrush(this.ForeColor);
         g.DrawString("X", this.Font,
-          new SolidBrush(this.ForeColor), this.ClientRectangle, sf);
+          brush, this.ClientRectangle, sf);
+        brush.Dispose();
+        sf.Dispose();
       }
     }
 

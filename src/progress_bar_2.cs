@@ -184,22 +184,24 @@ namespace hgProgressBar
       // coloured fill starts at y = 1, leaving the top pixel row in the window colour.
       g.FillRectangle(System.Drawing.SystemBrushes.Window, new Rectangle(
         new Point(0, 0), new Size(this.ClientSize.Width, this.ClientSize.Height)));
+      SolidBrush brush = new SolidBrush(cb);
       if (!thr)
       {
         g.FillRectangle(System.Drawing.SystemBrushes.Window, new Rectangle(
           new Point(0, 0), new Size(z2, this.ClientSize.Height)));
-        g.FillRectangle(new SolidBrush(cb), new Rectangle(
+        g.FillRectangle(brush, new Rectangle(
           new Point(0, 1), new Size(z, this.ClientSize.Height)));
       }
       else
       {
         // Colour is drawn first and the window fill on top, so the growing z2 hides the full bar
         // from the left.
-        g.FillRectangle(new SolidBrush(cb), new Rectangle(
+        g.FillRectangle(brush, new Rectangle(
           new Point(0, 1), new Size(z, this.ClientSize.Height)));
         g.FillRectangle(System.Drawing.SystemBrushes.Window, new 
-          Rectangle(new Point(-1, 0), new Size(z2, this.ClientSize.Height)));
+          Rectangle(new Point(0, 0), new Size(z2, this.ClientSize.Height)));
       }
+      brush.Dispose();
 
     }
 
