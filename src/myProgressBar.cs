@@ -171,7 +171,7 @@ namespace hgProgressBar {
     }
 
     public myProgressBar() : base() {
-      this.Click += new System.EventHandler(this.myProgz_click);
+      this.Click += new System.EventHandler(this.myProgressBar_Click);
       this.Load += new System.EventHandler(this.myProgressBar_Load);
 
       val = 10;
@@ -194,7 +194,7 @@ namespace hgProgressBar {
     /// <summary>
     /// Toggling through TickStart keeps StartProgress and StopProgress in step with clicks.
     /// </summary>
-    private void myProgz_click(object sender, EventArgs e) {
+    private void myProgressBar_Click(object sender, EventArgs e) {
       if (TickStart) {
         Timer1.Stop();
         TickStart = false;
@@ -224,16 +224,16 @@ namespace hgProgressBar {
       this.DoubleBuffered = true;
       Graphics g = e.Graphics;
       int PresentValue = checked((int)Math.Round((double)(val / max)) * 100);
-      Pen z = new Pen(cb, tkns);
-      z.StartCap = System.Drawing.Drawing2D.LineCap.Round;
-      z.EndCap = System.Drawing.Drawing2D.LineCap.Round;
+      Pen pen = new Pen(cb, tkns);
+      pen.StartCap = System.Drawing.Drawing2D.LineCap.Round;
+      pen.EndCap = System.Drawing.Drawing2D.LineCap.Round;
       g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
       // The 5 px inset on each side keeps a thick round-capped pen inside the control. For
       // example, value 25 of 100 sweeps 25 / 100 * 360 = 90 degrees, a quarter circle starting at
       // the top.
-      g.DrawArc(z ,checked(new Rectangle(5, 5, this.Width - 10, this.Height - 10)),
+      g.DrawArc(pen, checked(new Rectangle(5, 5, this.Width - 10, this.Height - 10)),
           -90, val / max * 360);
-      z.Dispose();
+      pen.Dispose();
 
       if (ShowCancel == true) {
         StringFormat sf = new StringFormat();
