@@ -76,17 +76,18 @@ namespace hgProgressBar
     }
     private System.Drawing.Graphics g;
 
-    private int z;
+    private int fillWidth;
 
-    private int z2;
+    private int eraseWidth;
 
     /// <summary>
-    /// thr is false while the coloured fill (z) grows and true while the erasing fill (z2) grows.
+    /// erasing is false while the coloured fill (fillWidth) grows and true while the erasing fill
+    /// (eraseWidth) grows.
     /// </summary>
-    private bool thr;
+    private bool erasing;
     private bool ts;
     private int tr;
-    private System.Drawing.Color cb;
+    private System.Drawing.Color progressColor;
 
     public bool TickStart
     {
@@ -108,28 +109,28 @@ namespace hgProgressBar
       }
     }
 
-    private int TickRate1
+    private int FillWidth
     {
       get
       {
-        return z;
+        return fillWidth;
       }
       set
       {
-        z = value;
+        fillWidth = value;
         Invalidate();
       }
     }
 
-    private int TickRate2
+    private int EraseWidth
     {
       get
       {
-        return z2;
+        return eraseWidth;
       }
       set
       {
-        z2 = value;
+        eraseWidth = value;
         Invalidate();
       }
     }
@@ -151,11 +152,11 @@ namespace hgProgressBar
     {
       get
       {
-        return cb;
+        return progressColor;
       }
       set
       {
-        cb = value;
+        progressColor = value;
         Invalidate();
       }
     }
@@ -164,11 +165,11 @@ namespace hgProgressBar
     public progress_bar_2() : base()
     {
       this.Load += new System.EventHandler(this.progress_bar_2_Load);
-      z = 0;
-      z2 = 0;
+      fillWidth = 0;
+      eraseWidth = 0;
       ts = false;
       tr = 20;
-      cb = Color.DarkBlue;
+      progressColor = Color.DarkBlue;
 
       this.InitializeComponent();
     }
@@ -184,22 +185,22 @@ namespace hgProgressBar
       // coloured fill starts at y = 1, leaving the top pixel row in the window colour.
       g.FillRectangle(System.Drawing.SystemBrushes.Window, new Rectangle(
         new Point(0, 0), new Size(this.ClientSize.Width, this.ClientSize.Height)));
-      SolidBrush brush = new SolidBrush(cb);
-      if (!thr)
+      SolidBrush brush = new SolidBrush(progressColor);
+      if (!erasing)
       {
         g.FillRectangle(System.Drawing.SystemBrushes.Window, new Rectangle(
-          new Point(0, 0), new Size(z2, this.ClientSize.Height)));
+          new Point(0, 0), new Size(eraseWidth, this.ClientSize.Height)));
         g.FillRectangle(brush, new Rectangle(
-          new Point(0, 1), new Size(z, this.ClientSize.Height)));
+          new Point(0, 1), new Size(fillWidth, this.ClientSize.Height)));
       }
       else
       {
-        // Colour is drawn first and the window fill on top, so the growing z2 hides the full bar
-        // from the left.
+        // Colour is drawn first and the window fill on top, so the growing eraseWidth hides the
+        // full bar from the left.
         g.FillRectangle(brush, new Rectangle(
-          new Point(0, 1), new Size(z, this.ClientSize.Height)));
+          new Point(0, 1), new Size(fillWidth, this.ClientSize.Height)));
         g.FillRectangle(System.Drawing.SystemBrushes.Window, new 
-          Rectangle(new Point(0, 0), new Size(z2, this.ClientSize.Height)));
+          Rectangle(new Point(0, 0), new Size(eraseWidth, this.ClientSize.Height)));
       }
       brush.Dispose();
 
@@ -207,34 +208,34 @@ namespace hgProgressBar
 
     private void Timer1_Tick(object sender, EventArgs e)
     {
-      if ((!thr))
+      if ((!erasing))
       {
         // A phase ends once its width reaches the client width, not exactly at it. With width 70
-        // and TickRate 20, z runs 0, 20, 40, 60, 80, and the fifth tick switches phase.
-        if (((TickRate1) >= (this.ClientSize.Width)))
+        // and TickRate 20, fillWidth runs 0, 20, 40, 60, 80, and the fifth tick switches phase.
+        if (((FillWidth) >= (this.ClientSize.Width)))
         {
           // The other width is reset only when a phase begins, which keeps the checked additions
           // bounded. TickRate must be positive, or a phase never ends.
-          TickRate2 = 0;
-          thr = true;
+          EraseWidth = 0;
+          erasing = true;
         }
         else
         {
-          // Writing through TickRate1 and TickRate2 instead of the fields is what invalidates the
+          // Writing through FillWidth and EraseWidth instead of the fields is what invalidates the
           // control on every tick.
-          TickRate1 = checked(TickRate1 + tr);
+          FillWidth = checked(FillWidth + tr);
         }
       }
       else
       {
-        if (((TickRate2) >= (this.ClientSize.Width)))
+        if (((EraseWidth) >= (this.ClientSize.Width)))
         {
-          TickRate1 = 0;
-          thr = false;
+          FillWidth = 0;
+          erasing = false;
         }
         else
         {
-          TickRate2 = checked(TickRate2 + tr);
+          EraseWidth = checked(EraseWidth + tr);
         }
       }
     }
