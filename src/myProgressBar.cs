@@ -186,7 +186,7 @@ namespace hgProgressBar {
       TR = 3;
       // This relies on max being set just above, since a zero max gives NaN and the checked cast
       // throws. With these defaults it gives 10 / 100 * 100 = 10.
-      nt = checked((int)Math.Round((double)(value / Value2 * Value2)));
+      nt = checked((int)Math.Round(value / Value2 * Value2));
 
       this.InitializeComponent();
     }
@@ -223,7 +223,7 @@ namespace hgProgressBar {
     protected override void OnPaint(PaintEventArgs e) {
       this.DoubleBuffered = true;
       Graphics g = e.Graphics;
-      int PresentValue = checked((int)Math.Round((double)(val / max)) * 100);
+      int PresentValue = checked((int)Math.Round(val / max) * 100);
       Pen pen = new Pen(cb, tkns);
       pen.StartCap = System.Drawing.Drawing2D.LineCap.Round;
       pen.EndCap = System.Drawing.Drawing2D.LineCap.Round;

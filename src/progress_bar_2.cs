@@ -63,12 +63,12 @@ namespace hgProgressBar
       {
         System.EventHandler Timer1_TickEventHandler = Timer1_Tick;
 
-        if ((_Timer1 != null))
+        if (_Timer1 != null)
         {
           _Timer1.Tick -= Timer1_TickEventHandler;
         }
         _Timer1 = value;
-        if ((_Timer1 != null))
+        if (_Timer1 != null)
         {
           _Timer1.Tick += Timer1_TickEventHandler;
         }
@@ -208,11 +208,11 @@ namespace hgProgressBar
 
     private void Timer1_Tick(object sender, EventArgs e)
     {
-      if ((!erasing))
+      if (!erasing)
       {
         // A phase ends once its width reaches the client width, not exactly at it. With width 70
         // and TickRate 20, fillWidth runs 0, 20, 40, 60, 80, and the fifth tick switches phase.
-        if (((FillWidth) >= (this.ClientSize.Width)))
+        if (FillWidth >= this.ClientSize.Width)
         {
           // The other width is reset only when a phase begins, which keeps the checked additions
           // bounded. TickRate must be positive, or a phase never ends.
@@ -228,7 +228,7 @@ namespace hgProgressBar
       }
       else
       {
-        if (((EraseWidth) >= (this.ClientSize.Width)))
+        if (EraseWidth >= this.ClientSize.Width)
         {
           FillWidth = 0;
           erasing = false;
